@@ -1,0 +1,13 @@
+namespace BRATETOR.ETL.DataServiceInterface
+{
+    public static class DtSerProxyFactory
+    {
+        public static IDataServiceProxy Create(string assemblyName, string typeName)
+        {
+            var assembly = System.Reflection.Assembly.Load(assemblyName);
+            var type = assembly.GetType(typeName);
+
+            return (IDataServiceProxy)assembly.CreateInstance(typeName);
+        }
+    }
+}
