@@ -10,7 +10,7 @@ namespace BRATETOR.ETL.Infrastructure
     public static class PropertyUtil
     {
         /// <summary>
-        /// 获取类型各叶子属性的路径及类型(string 以外的类属性逐层展开)
+        /// 获取类型各叶子属性的路径及类型(string 以外的类属性逐层展开, 已在展开途中的类型不再展开, 其属性略去)
         /// </summary>
         /// <param name="type">类型对象</param>
         /// <param name="prefix">路径前缀</param>
@@ -18,7 +18,7 @@ namespace BRATETOR.ETL.Infrastructure
         /// <param name="typeList">属性类型清单</param>
         public static void GetPropertyPathList(Type type, string prefix, ref List<string> pathList, ref List<Type> typeList)
         {
-            Walk(type, null, prefix, pathList, typeList, new List<object>());
+            Walk(type, null, prefix, pathList, typeList, new List<object>(), new List<Type>());
         }
 
         /// <summary>
@@ -31,14 +31,15 @@ namespace BRATETOR.ETL.Infrastructure
         /// <param name="valueList">属性值清单</param>
         public static void GetPropertyPathValueList(Type type, object obj, string prefix, ref List<string> pathList, ref List<object> valueList)
         {
-            Walk(type, obj, prefix, pathList, new List<Type>(), valueList);
+            Walk(type, obj, prefix, pathList, new List<Type>(), valueList, new List<Type>());
         }
 
-        private static void Walk(Type type, object obj, string prefix, List<string> pathList, List<Type> typeList, List<object> valueList)
+        private static void Walk(Type type, object obj, string prefix, List<string> pathList, List<Type> typeList, List<object> valueList, List<Type> walking)
         {
+            walking.Add(type);
             foreach (PropertyInfo property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (property.GetIndexParameters().Length > 0)
+                if (property.GetIndexParameters().Length > 0 || walking.Contains(property.PropertyType))
                 {
                     continue;
                 }
@@ -48,7 +49,7 @@ namespace BRATETOR.ETL.Infrastructure
 
                 if (property.PropertyType.IsClass && property.PropertyType != typeof(string))
                 {
-                    Walk(property.PropertyType, value, path, pathList, typeList, valueList);
+                    Walk(property.PropertyType, value, path, pathList, typeList, valueList, walking);
                 }
                 else
                 {
@@ -57,6 +58,7 @@ namespace BRATETOR.ETL.Infrastructure
                     valueList.Add(value);
                 }
             }
+            walking.Remove(type);
         }
     }
 }

@@ -19,6 +19,13 @@ namespace BRATETOR.ETL.DataServiceInterface.Tests
         public Customer Customer { get; set; }
     }
 
+    public class Node
+    {
+        public string Name { get; set; }
+        public Customer Customer { get; set; }
+        public Node Parent { get; set; }
+    }
+
     public class Leaves
     {
         public DayOfWeek Day { get; set; }
@@ -116,6 +123,10 @@ namespace BRATETOR.ETL.DataServiceInterface.Tests
 
             Assert.Equal(expected, valuePaths);
             Assert.Equal(new object[] { DayOfWeek.Friday, null, when, true, 3, null, null }, values);
+
+            var nodePaths = new List<string>();
+            PropertyUtil.GetPropertyPathList(typeof(Node), "RET", ref nodePaths, ref types);
+            Assert.Equal(new[] { "RET.Name", "RET.Customer.Name", "RET.Customer.City" }, nodePaths);
         }
     }
 }
