@@ -78,6 +78,11 @@ namespace BRATETOR.ETL.DataServiceInterface.Tests
             Assert.Equal("8", empty.Get("Id"));
             Assert.Equal(string.Empty, empty.Get("Name"));
             Assert.Equal(string.Empty, empty.Get("City"));
+
+            var node = new ObjectData(new Node { Name = "child", Customer = new Customer { Name = "Ann" }, Parent = new Node() });
+            Assert.Equal(new[] { "Name", "RET.Customer.Name", "City" }, node.GetSchema().Select(c => c.Name));
+            Assert.Equal("child", node.Get(0).Get("Name"));
+            Assert.Equal("Ann", node.Get(0).Get("RET.Customer.Name"));
         }
 
         [Fact]

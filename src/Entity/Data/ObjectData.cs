@@ -36,6 +36,12 @@ namespace BRATETOR.ETL.DataServiceInterface
                     propTypeList[iProp]
                     );
 
+                //属性名与前面的列重名时, 以完整路径为列名
+                if (columns.Any(c => c.Name == column.Name))
+                {
+                    column.Name = column.Path;
+                }
+
                 columns.Add(column);
             }
 
