@@ -5,8 +5,6 @@ namespace BRATETOR.ETL.DataServiceInterface
         public static IDataServiceProxy Create(string assemblyName, string typeName)
         {
             var assembly = System.Reflection.Assembly.Load(assemblyName);
-            var type = assembly.GetType(typeName);
-
             return (IDataServiceProxy)assembly.CreateInstance(typeName);
         }
     }

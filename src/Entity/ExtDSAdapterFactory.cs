@@ -5,8 +5,6 @@ namespace BRATETOR.ETL.DataServiceInterface
         public static IExtDSAdapter Create(string assemblyName, string typeName)
         {
             var assembly = System.Reflection.Assembly.Load(assemblyName);
-            var type = assembly.GetType(typeName);
-
             return (IExtDSAdapter)assembly.CreateInstance(typeName);
         }
     }
