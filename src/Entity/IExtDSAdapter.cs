@@ -14,7 +14,7 @@ namespace BRATETOR.ETL.DataServiceInterface
         List<TDataSource> EnumerateSources();
 
         /// <summary>
-        /// 柘数据源提交查询请求,返回结果
+        /// 向数据源提交查询请求,返回结果
         /// </summary>
         /// <param name="dataSourceInfo">数据源信息</param>
         /// <param name="dataDict">查询参数</param>

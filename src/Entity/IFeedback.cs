@@ -5,7 +5,7 @@ namespace BRATETOR.ETL.DataServiceInterface
     public interface IFeedback
     {
         /// <summary>
-        /// 向数据提供都提供抽取反馈
+        /// 向数据提供者提供抽取反馈
         /// </summary>
         /// <param name="source">数据源信息</param>
         /// <param name="batchId">批ID</param>
